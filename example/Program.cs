@@ -38,5 +38,20 @@ customer.SetField("ACCOUNT_REF", "CUS001");
 customer.SetField("NAME", "Corner Shop");
 Console.WriteLine("Added customer CUS001: " + customer.Update() + ", customers: " + customer.Count());
 
+IInvoiceHeader header = sdo.GetInvoiceHeader();
+header.ACCOUNT_REF = "CUS001";
+header.INVOICE_DATE = DateTime.Today;
+IInvoiceItemLineCollection items = sdo.GetInvoiceItemCollection();
+foreach (double net in new[] { 100.0, 20.0 })
+{
+    IInvoiceItemLine line = items.Add();
+    line.Text = "Consulting";
+    line.NET_AMOUNT = net;
+    line.TAX_AMOUNT = net / 5;
+}
+Console.WriteLine("Sales invoice posted: " + sdo.PostSalesInvoice());
+customer.Find("CUS001", false);
+Console.WriteLine("CUS001 BALANCE: " + customer.GetField("BALANCE"));
+
 sdo.Disconnect();
 return 0;

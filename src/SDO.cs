@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace SDOv31
@@ -17,6 +18,8 @@ namespace SDOv31
         public const string SDOCLSID = "1D7F0AB2-E255-42D6-B925-AA0052FEE36E";
         private SageDataObject310.WorkSpace workspace;
         private SageDataObject310.SDOEngine engine;
+        private IInvoiceHeader invoiceHeader;
+        private InvoiceItemLineCollection invoiceItems;
 
         public SageDataObject310.WorkSpace Workspace
         {
@@ -65,14 +68,22 @@ namespace SDOv31
             return new CustomerData(this);
         }
 
+        /// <summary>
+        /// Starts a new, empty collection, which the next PostSalesInvoice posts.
+        /// </summary>
         public IInvoiceItemLineCollection GetInvoiceItemCollection()
         {
-            throw new NotImplementedException();
+            invoiceItems = new InvoiceItemLineCollection();
+            return invoiceItems;
         }
 
+        /// <summary>
+        /// Starts a new, empty header, which the next PostSalesInvoice posts.
+        /// </summary>
         public IInvoiceHeader GetInvoiceHeader()
         {
-            throw new NotImplementedException();
+            invoiceHeader = new InvoiceHeader();
+            return invoiceHeader;
         }
 
         public bool PostPurchaseInvoice(string accountRef, DateTime dueDate, string details, string invNo, double netAmt, double taxAmt, string nomCode, int taxCode, int deptCode)
@@ -80,14 +91,35 @@ namespace SDOv31
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Posts as a service invoice, as the item lines carry service fields and no stock code.
+        /// </summary>
         public bool PostSalesInvoice()
         {
-            throw new NotImplementedException();
+            return PostSalesInvoice(sdoLedgerTypes.sdoLedgerService);
         }
 
+        /// <summary>
+        /// Posts the kept header and item lines, each property copied into the field of its name.
+        /// </summary>
         public bool PostSalesInvoice(sdoLedgerTypes LedgerType)
         {
-            throw new NotImplementedException();
+            SageDataObject310.InvoicePost post = (SageDataObject310.InvoicePost)workspace.CreateObject("InvoicePost");
+            post.Type = (int)LedgerType;
+            CopyFields(typeof(IInvoiceHeader), invoiceHeader, post.Header);
+            for (int index = 1; index <= invoiceItems.Count; index++)
+            {
+                CopyFields(typeof(IInvoiceItemLine), invoiceItems.Item(index), post.Items.Add());
+            }
+            return post.Update();
+        }
+
+        private static void CopyFields(Type source, object from, object to)
+        {
+            foreach (PropertyInfo property in source.GetProperties())
+            {
+                SDOHelper.Write(to, property.Name, property.GetValue(from));
+            }
         }
     }
 }

@@ -92,7 +92,7 @@ namespace SageDataObject310
         /// </summary>
         public bool Find(bool partial)
         {
-            int found = IndexOf(Fields.Text("ACCOUNT_REF"), partial);
+            int found = IndexOf(table, Fields.Text("ACCOUNT_REF"), partial);
             return found >= 0 && MoveTo(found);
         }
 
@@ -120,7 +120,7 @@ namespace SageDataObject310
             {
                 return false;
             }
-            int used = IndexOf(accountRef, false);
+            int used = IndexOf(table, accountRef, false);
             if (used >= 0 && !(editing && used == position))
             {
                 return false;
@@ -170,7 +170,10 @@ namespace SageDataObject310
             return position >= 0 && position < table.Count;
         }
 
-        private int IndexOf(string key, bool partial)
+        /// <summary>
+        /// The index in table of the first row whose ACCOUNT_REF is key, or starts with it when partial; -1 if none.
+        /// </summary>
+        internal static int IndexOf(List<Dictionary<string, object>> table, string key, bool partial)
         {
             return table.FindIndex(row =>
             {
