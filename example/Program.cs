@@ -53,5 +53,9 @@ Console.WriteLine("Sales invoice posted: " + sdo.PostSalesInvoice());
 customer.Find("CUS001", false);
 Console.WriteLine("CUS001 BALANCE: " + customer.GetField("BALANCE"));
 
+Console.WriteLine("Purchase invoice posted: " + sdo.PostPurchaseInvoice("ABC001", DateTime.Today.AddDays(30), "Paper", "PI-1", 50, 10, "5000", 1, 0));
+supplier.Find("ABC001", false);
+Console.WriteLine("ABC001 BALANCE: " + supplier.GetField("BALANCE"));
+
 sdo.Disconnect();
 return 0;

@@ -88,7 +88,20 @@ namespace SDOv31
 
         public bool PostPurchaseInvoice(string accountRef, DateTime dueDate, string details, string invNo, double netAmt, double taxAmt, string nomCode, int taxCode, int deptCode)
         {
-            throw new NotImplementedException();
+            SageDataObject310.TransactionPost post = (SageDataObject310.TransactionPost)workspace.CreateObject("TransactionPost");
+            SDOHelper.Write(post.Header, "ACCOUNT_REF", accountRef);
+            SDOHelper.Write(post.Header, "TYPE", (int)sdoTransactionType.sdoPI);
+            SDOHelper.Write(post.Header, "DUE_DATE", dueDate);
+            SDOHelper.Write(post.Header, "INV_REF", invNo);
+            SDOHelper.Write(post.Header, "DETAILS", details);
+            object split = post.Items.Add();
+            SDOHelper.Write(split, "NOMINAL_CODE", nomCode);
+            SDOHelper.Write(split, "TAX_CODE", taxCode);
+            SDOHelper.Write(split, "NET_AMOUNT", netAmt);
+            SDOHelper.Write(split, "TAX_AMOUNT", taxAmt);
+            SDOHelper.Write(split, "DETAILS", details);
+            SDOHelper.Write(split, "DEPT_NUMBER", deptCode);
+            return post.Update();
         }
 
         /// <summary>

@@ -20,6 +20,13 @@ namespace SageDataObject310
 
     public abstract class Post
     {
+        protected readonly CompanyData company;
+
+        protected Post(CompanyData company)
+        {
+            this.company = company;
+        }
+
         public FieldSet Header { get; } = new FieldSet();
         public PostItems Items { get; } = new PostItems();
 
@@ -54,11 +61,8 @@ namespace SageDataObject310
     {
         private static readonly int[] invoices = { 261, 264 };
         private static readonly int[] credits = { 265, 279 };
-        private readonly CompanyData company;
-
-        public InvoicePost(CompanyData company)
+        public InvoicePost(CompanyData company) : base(company)
         {
-            this.company = company;
         }
 
         /// <summary>
@@ -71,6 +75,21 @@ namespace SageDataObject310
             int sign = invoices.Contains(Type) ? 1 : credits.Contains(Type) ? -1 : 0;
             double gross = ItemsGross() + Header.Fields.Number("CARR_NET") + Header.Fields.Number("CARR_TAX");
             return sign != 0 && AddToBalance(company.Customers, sign * gross);
+        }
+    }
+
+    /// <summary>
+    /// Posts a transaction from a header and its splits; only a purchase invoice (TYPE 6) to a supplier.
+    /// </summary>
+    public class TransactionPost : Post
+    {
+        public TransactionPost(CompanyData company) : base(company)
+        {
+        }
+
+        public override bool Update()
+        {
+            return Header.Fields.Number("TYPE") == 6 && AddToBalance(company.Suppliers, ItemsGross());
         }
     }
 }

@@ -49,6 +49,7 @@ namespace SageDataObject310
                 case "PurchaseRecord": return new PurchaseRecord(data.Suppliers);
                 case "SalesRecord": return new SalesRecord(data.Customers);
                 case "InvoicePost": return new InvoicePost(data);
+                case "TransactionPost": return new TransactionPost(data);
                 default: throw new ArgumentException("Unknown object " + name, nameof(name));
             }
         }
