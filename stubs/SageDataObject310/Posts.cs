@@ -44,7 +44,7 @@ namespace SageDataObject310
                 return false;
             }
             Dictionary<string, object> account = ledger[found];
-            account["BALANCE"] = Convert.ToDouble(account.GetValueOrDefault("BALANCE") ?? 0) + amount;
+            account["BALANCE"] = Fields.Number(account, "BALANCE") + amount;
             return true;
         }
 

@@ -25,7 +25,15 @@ namespace SageDataObject310
 
         internal double Number(string name)
         {
-            return Convert.ToDouble(this[name] ?? 0);
+            return Number(Values, name);
+        }
+
+        /// <summary>
+        /// The named value of row as a number; an unset value is zero.
+        /// </summary>
+        internal static double Number(Dictionary<string, object> row, string name)
+        {
+            return Convert.ToDouble(row.GetValueOrDefault(name) ?? 0);
         }
     }
 
@@ -151,7 +159,7 @@ namespace SageDataObject310
 
         public bool CanRemove()
         {
-            return OnRecord() && Convert.ToDouble(table[position].GetValueOrDefault("BALANCE") ?? 0) == 0;
+            return OnRecord() && Fields.Number(table[position], "BALANCE") == 0;
         }
 
         public bool Remove()
