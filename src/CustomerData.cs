@@ -29,10 +29,10 @@ namespace SDOv31
             this.SetWorkspace(sdo.Workspace, sdo.Engine);
         }
 
-        public void SetWorkspace(SageDataObject310.WorkSpace ws, SageDataObject310.SDOEngine sdo)
+        public void SetWorkspace(SageDataObject310.WorkSpace ws, SageDataObject310.SDOEngine engine)
         {
             this.workspace = ws;
-            this.engine = sdo;
+            this.engine = engine;
             this.salesRecord = (SageDataObject310.SalesRecord)ws.CreateObject("SalesRecord");
         }
 

@@ -49,10 +49,10 @@ namespace SDOv31
         /// Creates a fresh PurchaseRecord on each call, so any cursor position or pending edit on
         /// the previous record is dropped.
         /// </summary>
-        public void SetWorkspace(SageDataObject310.WorkSpace ws, SageDataObject310.SDOEngine sdo)
+        public void SetWorkspace(SageDataObject310.WorkSpace ws, SageDataObject310.SDOEngine engine)
         {
             this.workspace = ws;
-            this.engine = sdo;
+            this.engine = engine;
             // The workspace hands back a generic object; the cast throws if it is not a
             // PurchaseRecord.
             this.purchaseRecord = (SageDataObject310.PurchaseRecord)ws.CreateObject("PurchaseRecord");
